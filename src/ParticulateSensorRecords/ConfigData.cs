@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ParticulateSensorRecords
+{
+    public class ConfigData
+    {
+        public List<ConfigRecord> configRecords = new List<ConfigRecord>();
+    }
+}
